@@ -506,7 +506,7 @@ namespace CsFileCopy
                     // The bar advances for every row, ticked or not, because its maximum was set
                     // to the total row count. This keeps the bar ending at 100% whatever the
                     // selection.
-                    this.Invoke(new Action<int>(IncrementProgressBar), new object[] { 1 });
+                    this.BeginInvoke(new Action<int>(IncrementProgressBar), new object[] { 1 });
                     
                     if (!copySelected)
                     {
