@@ -505,7 +505,8 @@ namespace CsFileCopy
 
                     // The bar advances for every row, ticked or not, because its maximum was set
                     // to the total row count. This keeps the bar ending at 100% whatever the
-                    // selection.
+                    // selection. BeginInvoke does not wait for the UI thread, which may be blocked
+                    // in StopOperation's Join.
                     this.BeginInvoke(new Action<int>(IncrementProgressBar), new object[] { 1 });
                     
                     if (!copySelected)

@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -68,6 +69,24 @@ namespace CsFileCopy.Tests
                 UsageDialog usage = Application.OpenForms.OfType<UsageDialog>().Single();
                 Assert.True(usage.Visible);
                 Assert.True(window.Visible);
+            }
+        }
+
+        [Fact]
+        public void DoubleClickingABatchFileAsksBeforeStartingIt()
+        {
+            using (Ui ui = new Ui())
+            {
+                ui.Write("run.bat");
+                MainWindow window = ui.Open();
+                Ui.Get<RadioButton>(window, "excludeUpdateTimeRadio").Checked = true;
+                Ui.Extract(window, ui.Dir, "");
+                bool asked = false;
+                ui.On<ExecuteConfirmDialog>(d => { asked = true; Ui.Click(d, "cancelButton"); });
+                window.GetType().GetMethod("dataGridView1_CellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(window, new object[] { null, new DataGridViewCellEventArgs(1, 0) });
+                Assert.True(asked);
+                Assert.Empty(ui.Messages);
             }
         }
     }
