@@ -540,7 +540,7 @@ namespace CsFileCopy
                 }
                 // Reached only when every row has been processed. A stop request returns earlier
                 // and shows no message.
-                MessageUtil.ShowInfo("ファイルをコピーしました。");
+                this.Invoke(new Action<string>(MessageUtil.ShowInfo), new object[] { "ファイルをコピーしました。" });
                 #endregion
             }
             catch (ThreadAbortException tex)
@@ -556,7 +556,7 @@ namespace CsFileCopy
             }
             catch (Exception ex)
             {
-                MessageUtil.ShowAlert("ファイルのコピー中にエラーが発生しました。\n" + ex.Message);
+                this.Invoke(new Action<string>(MessageUtil.ShowAlert), new object[] { "ファイルのコピー中にエラーが発生しました。\n" + ex.Message });
 
                 Log.GetInstance().Error("ファイルコピーエラー②");
                 Log.GetInstance().Error(ex.Message);

@@ -77,6 +77,7 @@ namespace CsFileCopy.Tests
                 Assert.Equal("B", File.ReadAllText(Path.Combine(dest, "sub", "b.txt")));
                 Assert.False(File.Exists(Path.Combine(dest, "sub", "c.txt")));
                 Assert.Equal(new[] { "ファイルをコピーしました。" }, ui.Messages);
+                Assert.False(ui.MessageOffTheWindowThread);
                 Assert.Equal(3, Ui.Get<ToolStripProgressBar>(window, "toolStripProgressBar1").Value);
                 Directory.Delete(dest, true);
             }

@@ -19,6 +19,8 @@ namespace CsFileCopy.Tests
     {
         /// <summary>The texts of the message boxes shown, in order.</summary>
         public readonly List<string> Messages = new List<string>();
+        /// <summary>Whether a message box was opened by a thread other than the window's.</summary>
+        public bool MessageOffTheWindowThread;
         /// <summary>The button that answers a question box.</summary>
         public DialogResult Answer = DialogResult.Yes;
         public readonly string Dir = Path.Combine(Path.GetTempPath(), "csfc-" + Guid.NewGuid().ToString("N"));
@@ -62,6 +64,7 @@ namespace CsFileCopy.Tests
                 if (text != null)
                 {
                     seen.Add(f);
+                    MessageOffTheWindowThread |= f.InvokeRequired;
                     lock (Messages)
                     {
                         Messages.Add((string)text.GetValue(f));
