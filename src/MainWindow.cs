@@ -225,9 +225,9 @@ namespace CsFileCopy
                 return false;
             }
 
-            // This is a plain string comparison against the folder used in the last extract.
-            // Different spellings of the same folder are not caught.
-            if (this.extractDirectory == destinationDirectoryComboBox.Text)
+            // This is a plain string comparison against the folder used in the last extract,
+            // leaving out a trailing separator. Other spellings of the same folder are not caught.
+            if (this.extractDirectory.TrimEnd('\\', '/') == destinationDirectoryComboBox.Text.TrimEnd('\\', '/'))
             {
                 MessageUtil.ShowAlert("抽出元フォルダーと抽出先フォルダーが同じです。");
                 return false;
@@ -377,6 +377,12 @@ namespace CsFileCopy
         /// </summary>
         private void ExtractFile()
         {
+            // Enter in an input box still reaches here while a worker runs, because only the
+            // buttons and menus are disabled then.
+            if ((extractThread != null && extractThread.IsAlive) || (copyThread != null && copyThread.IsAlive))
+            {
+                return;
+            }
             if (!InputForExtractIsOk())
             {
                 return;
@@ -505,8 +511,7 @@ namespace CsFileCopy
 
                     // The bar advances for every row, ticked or not, because its maximum was set
                     // to the total row count. This keeps the bar ending at 100% whatever the
-                    // selection. BeginInvoke does not wait for the UI thread, which may be blocked
-                    // in StopOperation's Join.
+                    // selection. BeginInvoke does not wait for the UI thread.
                     this.BeginInvoke(new Action<int>(IncrementProgressBar), new object[] { 1 });
                     
                     if (!copySelected)
@@ -514,12 +519,12 @@ namespace CsFileCopy
                         continue;
                     }
 
-                    // Maps the source folder to the destination by replacing the source folder
-                    // text inside the file's folder path, so the subfolder layout is kept. For
-                    // example, with source C:\src and destination D:\out, the folder C:\src\a\b
-                    // becomes D:\out\a\b. Replace acts on every occurrence of the text, not only
-                    // on the leading one.
-                    string copyDirectoryName = directoryName.Replace(extractDirectory, destinationDirectory);
+                    // Maps the source folder to the destination by putting the part of the file's
+                    // folder path below the source folder under the destination, so the subfolder
+                    // layout is kept. For example, with source C:\src or C:\src\ and destination
+                    // D:\out, the folder C:\src\a\b becomes D:\out\a\b.
+                    string subDirectoryName = directoryName.Substring(Path.GetFullPath(extractDirectory).TrimEnd('\\', '/').Length);
+                    string copyDirectoryName = Path.Combine(destinationDirectory, subDirectoryName.TrimStart('\\', '/'));
                     DirectoryInfo copyDirectoryInfo = new DirectoryInfo(copyDirectoryName);
                     if (!copyDirectoryInfo.Exists)
                     {
@@ -951,9 +956,9 @@ namespace CsFileCopy
                 DateTime toDate = (DateTime)this.Invoke(new Func<DateTime>(GetToDate));
 
                 // Both bounds are inclusive and compared to the second. For example, from
-                // 2020/01/01 00:00:00 to 2020/01/01 23:59:59 keeps a file written at 23:59:59 that
-                // day.
-                if (fromDate <= fileInfo.LastWriteTime && fileInfo.LastWriteTime <= toDate)
+                // 2020/01/01 00:00:00 to 2020/01/01 23:59:59 keeps a file written at 23:59:59.5
+                // that day.
+                if (fromDate <= fileInfo.LastWriteTime && fileInfo.LastWriteTime < toDate.AddSeconds(1))
                 {
                     return true;
                 }
@@ -965,8 +970,8 @@ namespace CsFileCopy
             else if (isBeforeRadioChecked)
             {
                 DateTime beforeDate = (DateTime)this.Invoke(new Func<DateTime>(GetBeforeDate));
-                // Inclusive: a file written exactly at the "before" time is kept.
-                if (fileInfo.LastWriteTime <= beforeDate)
+                // Inclusive to the second: a file written within the "before" second is kept.
+                if (fileInfo.LastWriteTime < beforeDate.AddSeconds(1))
                 {
                     return true;
                 }
@@ -1133,9 +1138,14 @@ namespace CsFileCopy
             if (copyThread != null && copyThread.IsAlive)
             {
                 requestStopCopyThread = true;
-                // Blocks the calling thread until the copy thread has returned after seeing the
-                // flag.
-                copyThread.Join();
+                // Waits until the copy thread has returned, handling the window's messages
+                // meanwhile so that its Invoke calls can finish. The flag is cleared as well,
+                // since a copy past its last row returns without reading it.
+                while (!copyThread.Join(10))
+                {
+                    Application.DoEvents();
+                }
+                requestStopCopyThread = false;
             }
         }
 

@@ -177,6 +177,7 @@ namespace CsFileCopy
         	
         	// 編集ダイアログを表示する
         	DialogResult result = favDialog.ShowDialog();
+        	favDialog.Dispose();
         	// Only OK reloads the list. On cancel the list and its selection stay as they were.
         	if ( result == DialogResult.OK )
         	{
@@ -224,6 +225,7 @@ namespace CsFileCopy
             // The text is shifted 3 px down inside the 19 px row set in MeasureItem.
             e.Graphics.DrawString(name, e.Font, brush,
             	new Rectangle(e.Bounds.X, e.Bounds.Y + 3, e.Bounds.Width, e.Bounds.Height));
+			brush.Dispose();
 
 			e.DrawFocusRectangle();
         }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Diagnostics;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -63,23 +64,29 @@ namespace CsFileCopy.Tests
                 ui.Write(Path.Combine("sub", "b.txt"), "B");
                 ui.Write(Path.Combine("sub", "c.txt"), "C");
                 string dest = ui.Dir + "-out";
-                Directory.CreateDirectory(dest);
                 MainWindow window = ui.Open();
                 NoDate(window);
-                Ui.Extract(window, ui.Dir, "*.txt");
-                Ui.Get<DataGridView>(window, "dataGridView1").Rows.Cast<DataGridViewRow>()
-                    .Single(r => (string)r.Cells[1].Value == "c.txt").Cells[0].Value = false;
-                Ui.Get<ComboBox>(window, "destinationDirectoryComboBox").Text = dest;
-                Ui.Click(window, "copyButton");
-                Ui.WaitFor(() => Ui.Get<ToolStripButton>(window, "copyButton").Enabled);
+                // The source folder typed with a trailing separator maps the same way.
+                foreach (string source in new[] { ui.Dir, ui.Dir + Path.DirectorySeparatorChar })
+                {
+                    Directory.CreateDirectory(dest);
+                    ui.Messages.Clear();
+                    Ui.Extract(window, source, "*.txt");
+                    Ui.Get<DataGridView>(window, "dataGridView1").Rows.Cast<DataGridViewRow>()
+                        .Single(r => (string)r.Cells[1].Value == "c.txt").Cells[0].Value = false;
+                    Ui.Get<ComboBox>(window, "destinationDirectoryComboBox").Text = dest;
+                    Ui.Click(window, "copyButton");
+                    Ui.WaitFor(() => Ui.Get<ToolStripButton>(window, "copyButton").Enabled);
 
-                Assert.Equal("A", File.ReadAllText(Path.Combine(dest, "a.txt")));
-                Assert.Equal("B", File.ReadAllText(Path.Combine(dest, "sub", "b.txt")));
-                Assert.False(File.Exists(Path.Combine(dest, "sub", "c.txt")));
-                Assert.Equal(new[] { "ファイルをコピーしました。" }, ui.Messages);
-                Assert.False(ui.MessageOffTheWindowThread);
-                Assert.Equal(3, Ui.Get<ToolStripProgressBar>(window, "toolStripProgressBar1").Value);
-                Directory.Delete(dest, true);
+                    Assert.Equal("A", File.ReadAllText(Path.Combine(dest, "a.txt")));
+                    Assert.Equal("B", File.ReadAllText(Path.Combine(dest, "sub", "b.txt")));
+                    Assert.False(File.Exists(Path.Combine(dest, "sub", "c.txt")));
+                    Assert.Equal(new[] { "ファイルをコピーしました。" }, ui.Messages);
+                    Assert.False(ui.MessageOffTheWindowThread);
+                    Assert.Equal(3, Ui.Get<ToolStripProgressBar>(window, "toolStripProgressBar1").Value);
+                    Assert.Equal("A", File.ReadAllText(Path.Combine(ui.Dir, "a.txt")));
+                    Directory.Delete(dest, true);
+                }
             }
         }
 
@@ -231,6 +238,7 @@ namespace CsFileCopy.Tests
                 copy("");
                 copy(dest + "-missing");
                 copy(ui.Dir);
+                copy(ui.Dir + Path.DirectorySeparatorChar);
                 Ui.Click(window, "unselectAllButton");
                 copy(dest);
                 Ui.Click(window, "selectAllButton");
@@ -244,6 +252,7 @@ namespace CsFileCopy.Tests
                     "抽出結果がありません。",
                     "抽出先フォルダーを指定してください。",
                     "抽出先フォルダーが存在しません。",
+                    "抽出元フォルダーと抽出先フォルダーが同じです。",
                     "抽出元フォルダーと抽出先フォルダーが同じです。",
                     "コピー対象のファイルが選択されていません。",
                     "抽出先フォルダーにファイルが存在します。\nコピーしてもよろしいですか？",
@@ -268,12 +277,19 @@ namespace CsFileCopy.Tests
                 Ui.Get<ComboBox>(window, "extractDirectoryComboBox").Text = ui.Dir;
                 Ui.Click(window, "extractButton");
                 Ui.WaitFor(() => status.Text.EndsWith(".txt"));
+                Thread running = Ui.Get<Thread>(window, "extractThread");
+                // Enter in a pattern box during the run starts no second one beside it.
+                ComboBox pattern = Ui.Get<ComboBox>(window, "extractFileComboBox");
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(pattern, new object[] { new KeyEventArgs(Keys.Return) });
                 Ui.Click(window, "stopButton");
 
                 Assert.Null(Ui.Get<System.Threading.Thread>(window, "extractThread"));
                 Assert.True(Ui.Get<ToolStripButton>(window, "extractButton").Enabled);
                 Assert.False(Ui.Get<ToolStripButton>(window, "stopButton").Enabled);
                 Assert.Equal("中止しました", status.Text);
+                Ui.WaitFor(() => !running.IsAlive);
+                Application.DoEvents();
                 Assert.Empty(Ui.Names(window));
             }
         }
@@ -324,6 +340,15 @@ namespace CsFileCopy.Tests
                 Assert.True(File.Exists(Path.Combine(dest, "s", "pipe2")));
                 Assert.False(File.Exists(Path.Combine(dest, "s", "t", "last.txt")));
                 Assert.Empty(ui.Messages);
+
+                // Stop also ends a copy that waits in its first Invoke, since the window pumps no
+                // messages between these two clicks.
+                Ui.Click(window, "copyButton");
+                Thread.Sleep(300);
+                Ui.Click(window, "stopButton");
+                Assert.True(Ui.Get<ToolStripButton>(window, "copyButton").Enabled);
+                Assert.Equal("中止しました", Ui.Get<ToolStripStatusLabel>(window, "statusLabel").Text);
+                Assert.Equal(1, ui.Messages.Count);
                 Directory.Delete(dest, true);
             }
         }
