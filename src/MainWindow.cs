@@ -492,6 +492,8 @@ namespace CsFileCopy
             try
             {
                 #region コピー処理
+                // The source folder as the file paths spell it, without a trailing separator.
+                string extractFullPath = Path.GetFullPath(extractDirectory).TrimEnd('\\', '/');
                 foreach (DataRow row in resultTable.Rows)
                 {
                     // Stop is cooperative. StopOperation sets this flag and waits on Join, so the
@@ -523,7 +525,7 @@ namespace CsFileCopy
                     // folder path below the source folder under the destination, so the subfolder
                     // layout is kept. For example, with source C:\src or C:\src\ and destination
                     // D:\out, the folder C:\src\a\b becomes D:\out\a\b.
-                    string subDirectoryName = directoryName.Substring(Path.GetFullPath(extractDirectory).TrimEnd('\\', '/').Length);
+                    string subDirectoryName = directoryName.Substring(extractFullPath.Length);
                     string copyDirectoryName = Path.Combine(destinationDirectory, subDirectoryName.TrimStart('\\', '/'));
                     DirectoryInfo copyDirectoryInfo = new DirectoryInfo(copyDirectoryName);
                     if (!copyDirectoryInfo.Exists)
